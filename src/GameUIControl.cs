@@ -25,11 +25,11 @@ public class GameUIControl : MonoBehaviour {
 			// match the anchor gaps (104 and 102).
 			gasPedal.leftAnchor.Set(1, -140f);
 			gasPedal.rightAnchor.Set(1, -36f);
-			gasPedal.SetDimensions(102, 227);
+			gasPedal.SetDimensions(104, 227);
 			
 			brakePedal.leftAnchor.Set(0, 38f);
 			brakePedal.rightAnchor.Set(0, 140f);
-			brakePedal.SetDimensions(104, 128);
+			brakePedal.SetDimensions(102, 128);
 		}
 	}
 	

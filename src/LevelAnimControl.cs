@@ -68,7 +68,7 @@ public class LevelAnimControl : MonoBehaviour {
 		man.animation.wrapMode = WrapMode.Loop;
 		man.animation.Play("idle1");
 		
-		// After 10 seconds the once flag is set, and nothing else happens in this class.
+		// After 10 seconds the gameplay scene is loaded, once.
 		timer = 10f;
 	}
 	
@@ -82,6 +82,7 @@ public class LevelAnimControl : MonoBehaviour {
 			if(!once){
 				
 				once = true;
+				StartCoroutine(LoadGamePlay());
 				
 			}
 			
