@@ -7,7 +7,7 @@ namespace SimpleJSON {
 	public static class JSON {
 		
 		public static JSONNode Parse (string text) {
-			return new JSONNode(JsonDocument.Parse(text).RootElement, true);
+			return new JSONNode(JsonDocument.Parse(text).RootElement);
 		}
 	}
 	
@@ -15,24 +15,23 @@ namespace SimpleJSON {
 		
 		private JsonElement element;
 		
-		private bool exists;
-		
-		public JSONNode (JsonElement element, bool exists) {
+		public JSONNode (JsonElement element) {
 			this.element = element;
-			this.exists = exists;
 		}
 		
-		// A missing key gives an empty node, which reads as "".
+		// A missing key gives an empty node (an undefined element), which reads as "".
 		public JSONNode this [string key] {
 			get {
 				JsonElement child = default(JsonElement);
-				bool found = exists && element.ValueKind == JsonValueKind.Object && element.TryGetProperty(key, out child);
-				return new JSONNode(child, found);
+				if(element.ValueKind == JsonValueKind.Object){
+					element.TryGetProperty(key, out child);
+				}
+				return new JSONNode(child);
 			}
 		}
 		
 		public override string ToString () {
-			if(!exists){
+			if(element.ValueKind == JsonValueKind.Undefined){
 				return "";
 			}
 			return element.ValueKind == JsonValueKind.String ? element.GetString() : element.GetRawText();
