@@ -59,6 +59,9 @@ public class PauseMenuControl : MonoBehaviour {
 			
 			// Time scale must be reset before leaving, since it carries across scene loads.
 			Time.timeScale = 1;
+			if(PlayerPrefs.GetInt("sound") != 1){
+				AudioListener.pause = false;
+			}
 			Application.LoadLevel("00MainMenu");
 			
 		}

@@ -111,6 +111,7 @@ public class CityTests : SceneTest {
 		Run("click btnPause", "click btnMainMenu");
 		Assert.Equal("00MainMenu", Application.loadedLevelName);
 		Assert.Equal(1f, Time.timeScale);
+		Assert.False(AudioListener.pause);
 	}
 	
 	[Theory]
